@@ -1,0 +1,6 @@
+// Stand-in for the Unity engine: an image.
+namespace UnityEngine;
+
+public class Texture : Object
+{
+}
