@@ -17,18 +17,18 @@ public static class GUI
 	// true in the frame of a click inside it, which it then uses
 	public static bool Button (Rect position, string text, GUIStyle style)
 	{
-		Draw("Button", position, text + " " + style?.name);
+		Draw("Button", position, (text + " " + style?.name).Trim());
 		if (Input.click is not Vector3 point || !position.Contains(matrix.Inverse(point)))
 			return false;
 		Input.click = null;
 		return true;
 	}
 
-	public static void Box (Rect position, string text, GUIStyle style) => Draw("Box", position, text + " " + style?.name);
+	public static void Box (Rect position, string text, GUIStyle style) => Draw("Box", position, (text + " " + style?.name).Trim());
 
 	public static void Label (Rect position, string text, GUIStyle style) => Draw("Label", position, text);
 
 	public static void DrawTexture (Rect position, Texture image) => Draw("DrawTexture", position, image?.name);
 
-	private static void Draw (string kind, Rect position, string what) => drawn.Add((kind + " " + position + " " + what).Trim());
+	private static void Draw (string kind, Rect position, string what) => drawn.Add(kind + " " + position + " " + what);
 }

@@ -29,7 +29,7 @@ public class GameObject : Object
 	// calls the named method, public or not, on each script of the object
 	public void SendMessage (string methodName, object value = null)
 	{
-		foreach (var component in components.ToArray())
+		foreach (var component in components)
 			Engine.Call(component, methodName, value);
 	}
 
