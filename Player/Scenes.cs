@@ -23,7 +23,7 @@ public static class Scenes
 
 	private static void Garage ()
 	{
-		var garage = Fill(new GameObject("Garage").AddComponent<GarageController_Script1>());
+		var garage = Fill(new GameObject("Garage").AddComponent<GarageController_Script>());
 		garage.cameraPosition = new GameObject("Camera");
 		garage.cameraTargetPosition = new GameObject[6];
 		for (int i = 0; i < 6; i++)
@@ -33,7 +33,7 @@ public static class Scenes
 		}
 		new GameObject("GarageCar").AddComponent<GarageCar_Script>();
 		new GameObject("Target1").AddComponent<GarageTarget1Controller_Script>();
-		new GameObject("Target2").AddComponent<GarageTarget2Controller_Script1>();
+		new GameObject("Target2").AddComponent<GarageTarget2Controller_Script>();
 	}
 
 	// blank placeholders, named after their fields, for the textures, styles and clips

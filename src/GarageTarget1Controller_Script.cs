@@ -10,6 +10,6 @@ public class GarageTarget1Controller_Script : MonoBehaviour
 	public void OnCollisionEnter (Collision other)
 	{
 		GarageCar_Script.freezeCar = true;
-		GarageController_Script1.isNotDisableFunction = true;
+		GarageController_Script.isNotDisableFunction = true;
 	}
 }

@@ -126,7 +126,7 @@ public class GameTests
 	[Fact]
 	public void GarageTargetsStopTheCarAndSetTheirFlags ()
 	{
-		GarageCar_Script.freezeCar = GarageController_Script1.isNotDisableFunction = GarageTarget2Controller_Script1.setTriggerOFF = false;
+		GarageCar_Script.freezeCar = GarageController_Script.isNotDisableFunction = GarageTarget2Controller_Script.setTriggerOFF = false;
 		Start("carGarageScene");
 		Engine.Run(1);
 		var car = GameObject.Find("GarageCar").transform;
@@ -135,9 +135,9 @@ public class GameTests
 		var stopped = car.position;
 		Engine.Run(1);
 		Assert.Equal(stopped, car.position);
-		Assert.True(GarageCar_Script.freezeCar && GarageController_Script1.isNotDisableFunction);
+		Assert.True(GarageCar_Script.freezeCar && GarageController_Script.isNotDisableFunction);
 		GameObject.Find("Target2").SendMessage("OnCollisionEnter", new Collision());
-		Assert.True(GarageTarget2Controller_Script1.setTriggerOFF);
+		Assert.True(GarageTarget2Controller_Script.setTriggerOFF);
 	}
 
 	[Fact]

@@ -1,12 +1,12 @@
 using UnityEngine;
 
 [System.Serializable]
-public class GarageTarget2Controller_Script1 : MonoBehaviour
+public class GarageTarget2Controller_Script : MonoBehaviour
 {
 	[System.NonSerialized]
 	public static bool setTriggerOFF;
 
-	public GarageTarget2Controller_Script1 ()	{}
+	public GarageTarget2Controller_Script ()	{}
 
 	
 	public void OnCollisionEnter (Collision other)

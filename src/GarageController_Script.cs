@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class GarageController_Script1 : MonoBehaviour
+public class GarageController_Script : MonoBehaviour
 {
 	private float originalWidth;
 	private float originalHeight;
@@ -24,7 +24,7 @@ public class GarageController_Script1 : MonoBehaviour
 	public GUIStyle raceButtonStyle;
 	public Texture bgBanner;
 	
-	public GarageController_Script1 ()	{
+	public GarageController_Script ()	{
 		originalWidth = 1024.0f;
 		originalHeight = 768.0f;
 		carsButtonCounter = 1;
