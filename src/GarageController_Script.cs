@@ -60,7 +60,7 @@ public class GarageController_Script : MonoBehaviour
 		GUI.skin.button.fontSize = 30;
 		
 		
-		GUI.DrawTexture(new Rect(0, 0, 1024, 768), bgBanner);
+		GUI.DrawTexture(new Rect(0, 0, originalWidth, originalHeight), bgBanner);
 		
 		cameraPosition.transform.position = Vector3.MoveTowards(cameraPosition.transform.position,cameraTargetPosition[carsButtonCounter-1].transform.position,Time.deltaTime*100);
 		

@@ -60,7 +60,7 @@ public class MainMenuController_Script : MonoBehaviour
 		GUI.skin = skin;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);	
 		GUI.skin.label.fontSize = 30;
-		GUI.Box(new Rect(0, 0, 1024, 768),string.Empty,bgLayerStyle);
+		GUI.Box(new Rect(0, 0, originalWidth, originalHeight),string.Empty,bgLayerStyle);
 		
 		GUI.Box(new Rect(360, 60, 569, 132),string.Empty,logoStyle);
 		
