@@ -24,8 +24,7 @@ public class LoadingScript : MonoBehaviour
 			loadLevel = "gamePlayScene 4";
 		
 		
-		var async = Application.LoadLevelAsync(loadLevel);
-		yield return async;
+		yield return Application.LoadLevelAsync(loadLevel);
 		
 	}
 }
